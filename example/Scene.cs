@@ -31,7 +31,7 @@ public static class Scene
     // One action of the player (label=text, click label, enter, leave or nothing), then one frame.
     public static void Frame(GameObject scene, string action)
     {
-        if (action == "enter") scene.SendMessage("OnTriggerStay", playerCollider);
+        if (action == "enter") scene.SendMessage("OnTriggerEnter", playerCollider);
         else if (action == "leave") scene.SendMessage("OnTriggerExit", playerCollider);
         else if (action.StartsWith("click ")) GUI.clicked = action[6..];
         else if (action.Contains('='))

@@ -4,9 +4,9 @@ public class triggg : MonoBehaviour {
 	private bool guiShow;
 	public Texture riddle;
 	/// <summary>
-	/// Fires each physics step while the player stays inside.
+	/// Fires once as the player enters.
 	/// </summary>
-	void  OnTriggerStay ( Collider Col)
+	void  OnTriggerEnter ( Collider Col)
 	{	if (Col .tag == "Player")
 				{
 		guiShow = true;
@@ -17,6 +17,7 @@ public class triggg : MonoBehaviour {
 		 if (Col .tag == "Player")
 				{
 		guiShow = false;
+		GetComponent<scolarite>().enabled = false;
 		}
 	}
 void OnGUI()  
@@ -24,8 +25,9 @@ void OnGUI()
 
 if(guiShow == true)
     {
-		// Needs a scolarite component on this object; leaving the zone never disables it.
+		// Needs a scolarite component on this object; leaving the zone disables it.
 		GetComponent<scolarite>().enabled = true;
+		guiShow = false;
     }
 
 

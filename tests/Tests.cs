@@ -49,8 +49,7 @@ public class Tests
         Assert.Contains("(Scolarité)", screen);
         Assert.DoesNotContain("Demande de Documents", screen);
         Assert.Contains("[Demande de Documents] at 640,360", Run(scene, "click Scolarité"));
-        Run(scene, "leave");
-        Assert.DoesNotContain("Demande de Documents", Run(scene, "click Scolarité"));
+        Assert.Empty(Run(scene, "leave"));
     }
 
     [Fact]
@@ -63,5 +62,6 @@ public class Tests
         Assert.True(form.enabled);
         Assert.Contains("Login accepter", Run(scene, "CNE(*)=R130", "click ENTRER"));
         Assert.False(form.enabled);
+        Assert.Empty(Run(scene, ""));
     }
 }
