@@ -22,10 +22,10 @@ public class Logincontroller : MonoBehaviour {
     void OnGUI()
     {
        // Reassigning the returned rect keeps the window where the player drags it.
-       windowRect = GUI.Window(0,windowRect,constuireLogin," controle des visiteur");
+       windowRect = GUI.Window(0,windowRect,construireLogin," controle des visiteur");
     }
 
-     void constuireLogin(int windowID )
+     void construireLogin(int windowID )
         {
             //controles
             GUI.Label(new Rect(10,25,50,25), "nom");
