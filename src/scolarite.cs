@@ -40,10 +40,10 @@ public class scolarite : MonoBehaviour {
 		}
 		
        // Shares window ID 0 with the login form, so both in one scene share one ID.
-       windowRect = GUI.Window(0,windowRect,constuireLogin," Demande de Documents");
+       windowRect = GUI.Window(0,windowRect,construireDemande," Demande de Documents");
     }
 
-     void constuireLogin(int windowID )
+     void construireDemande(int windowID )
         {
             //controles
             GUI.Label(new Rect(15,25,80,25), "Nom(*)");
@@ -62,7 +62,7 @@ public class scolarite : MonoBehaviour {
                clearFields();
             }
             if(GUI.Button(new Rect(190,250,95,25), " ENTRER")){
-               doLogin();
+               doRequest();
             }
         }
 
@@ -75,10 +75,10 @@ public class scolarite : MonoBehaviour {
            		  usr_cin = string.Empty;
         }
 
-        void doLogin(){
-           StartCoroutine(checkLogin());
+        void doRequest(){
+           StartCoroutine(checkRequest());
         }
-        IEnumerator checkLogin(){
+        IEnumerator checkRequest(){
            WWWForm form = new WWWForm();
            form.AddField("usr_nome", usr_nome);
            form.AddField("usr_niveau", usr_niveau);
